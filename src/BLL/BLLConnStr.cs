@@ -1,0 +1,34 @@
+using CreatePinYinMa.DAL;
+using CreatePinYinMa.Model;
+using System;
+using System.Collections.Generic;
+
+namespace CreatePinYinMa.BLL
+{
+    /// <summary>
+    /// Returns the config lines that are connection entries, dropping section header lines.
+    /// </summary>
+    class BLLConnStr
+    {
+        public IEnumerable<ModelConnStr> ReadConnectString()
+        {
+            DALReadConfig ReadConfigDAL = new DALReadConfig();
+
+            IEnumerable<ModelConnStr> ios = ReadConfigDAL.ReadConnectString();
+
+            List<ModelConnStr> list = new List<ModelConnStr>();
+            foreach (ModelConnStr m in ios)
+            {
+                // A line that starts with "[" or ends with "]" counts as a header; an empty line
+                // is kept as an entry.
+                bool isHeader = m.ConnStr.StartsWith("[") || m.ConnStr.EndsWith("]");
+                if (!isHeader)
+                {
+                    list.Add(m);
+                }
+            }
+
+            return list;
+        }
+    }
+}
