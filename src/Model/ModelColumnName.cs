@@ -1,0 +1,10 @@
+namespace CreatePinYinMa.Model
+{
+    /// <summary>
+    /// 字段名实体
+    /// </summary>
+    public class ModelColumnName
+    {
+        public string ColumnName { get; set; }
+    }
+}
