@@ -209,6 +209,8 @@ namespace CreatePinYinMa
         {
             BLLTableName b = new BLLTableName();
             IEnumerable<ModelTableName> mTableNameIE = b.SqlSelectMore(m);
+            // Cleared first, so that connecting again does not list the tables twice.
+            cboTableName.Items.Clear();
             foreach (var v in mTableNameIE)
             {
                 cboTableName.Items.Add(v.TableName);
