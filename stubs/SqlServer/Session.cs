@@ -189,7 +189,7 @@ class Session(TcpClient client, string databaseFile)
                     WriteResultSet(w, reader, rows);
                     Done(w, statementDone, 0x11, 0xC1, rows.Count); // more, count; a SELECT
                 } while (reader.NextResult());
-                if (rpc) Token(w, 0x79, null, 4); // return status 0
+                if (rpc) { w.Write((byte)0x79); w.Write(0); } // return status 0
                 Done(w, finalDone, reader.RecordsAffected < 0 ? 0 : 0x10, 0, Math.Max(reader.RecordsAffected, 0));
             }
             catch (Exception e) when (e is SqliteException or NotSupportedException)
@@ -265,11 +265,10 @@ class Session(TcpClient client, string databaseFile)
         return buffer.ToArray();
     }
 
-    // A token with its body; lengthSize 2 writes the body's length first, 4 writes a fixed body of zeros.
-    static void Token(BinaryWriter w, byte token, Action<BinaryWriter>? body, int lengthSize = 2)
+    // A token with the length of its body first.
+    static void Token(BinaryWriter w, byte token, Action<BinaryWriter> body)
     {
         w.Write(token);
-        if (body == null) { w.Write(new byte[lengthSize]); return; }
         var content = Tokens(body);
         w.Write((ushort)content.Length);
         w.Write(content);
