@@ -27,8 +27,9 @@ class Session(TcpClient client, string databaseFile)
                  "CREATE TABLE INFORMATION_SCHEMA.COLUMNS (TABLE_NAME, COLUMN_NAME, ORDINAL_POSITION, DATA_TYPE)");
             try
             {
-                for (var (type, data) = Receive(); data != null; (type, data) = Receive())
+                while (true)
                 {
+                    var (type, data) = Receive();
                     var answer = type switch
                     {
                         0x12 => PreLogin(),
@@ -41,29 +42,22 @@ class Session(TcpClient client, string databaseFile)
                     if (answer != null) Send(answer);
                 }
             }
-            catch (IOException) { } // the client went away
+            catch (IOException) { } // the client went away (EndOfStreamException too)
         }
     }
 
-    (byte, byte[]?) Receive()
+    (byte, byte[]) Receive()
     {
         var message = new MemoryStream();
         var header = new byte[8];
         do
         {
-            if (!ReadExactly(header)) return (0, null);
+            stream.ReadExactly(header);
             var body = new byte[(header[2] << 8 | header[3]) - 8];
-            if (!ReadExactly(body)) return (0, null);
+            stream.ReadExactly(body);
             message.Write(body);
         } while ((header[1] & 1) == 0);
         return (header[0], message.ToArray());
-    }
-
-    bool ReadExactly(byte[] buffer)
-    {
-        for (int read = 0, n; read < buffer.Length; read += n)
-            if ((n = stream.Read(buffer, read, buffer.Length - read)) == 0) return false;
-        return true;
     }
 
     // Sends a tabular result (packet type 4), split into packets of the size agreed at login.
