@@ -98,11 +98,12 @@ namespace CreatePinYinMa
             mConnStr.DataBaseType = pars[0].ToUpper();
 
             string getUserName = mConnStr.ConnStr;
-            // This takes the text after the first USER, UID or OLEDB up to the next ';'. The input
-            // is already upper-cased. For example, "SERVER=.;UID=SA;PWD=1" splits into "SERVER=.;"
-            // and "=SA;PWD=1", giving "=SA", which becomes "SA" below. There must be text before
-            // the key, because empty entries are removed and index 1 must exist.
-            getUserName = getUserName.Split(new string[] { "USER", "UID", "OLEDB" }, StringSplitOptions.RemoveEmptyEntries)[1].Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries)[0];
+            // This takes the text after the first USER ID, USER, UID or OLEDB up to the next ';'.
+            // The input is already upper-cased. For example, "SERVER=.;UID=SA;PWD=1" splits into
+            // "SERVER=.;" and "=SA;PWD=1", giving "=SA", which becomes "SA" below; "USER ID" is
+            // listed before "USER" so that its "ID" is not kept. There must be text before the key,
+            // because empty entries are removed and index 1 must exist.
+            getUserName = getUserName.Split(new string[] { "USER ID", "USER", "UID", "OLEDB" }, StringSplitOptions.RemoveEmptyEntries)[1].Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries)[0];
             getUserName = getUserName.Replace("=", "");
             getUserName = getUserName.Replace(" ", "");
             // This removes the full-width space as well as the ASCII one.
@@ -270,26 +271,37 @@ namespace CreatePinYinMa
         /// </summary>
         private void CreatePinYinMa()
         {
-            //调用主线程处理控件值显示操作
-            this.Invoke(dgGetTextValue);
+            try
+            {
+                //调用主线程处理控件值显示操作
+                this.Invoke(dgGetTextValue);
 
-            // DataBaseType was upper-cased when connecting, so the checks use upper-case names.
-            // Any type that is neither SQLSERVER nor ORACLE is handled as Access.
-            if (mConnStr.DataBaseType.Contains("SQLSERVER"))
-            {
-                SqlHelper.SqlDataReader(m);
+                // DataBaseType was upper-cased when connecting, so the checks use upper-case names.
+                // Any type that is neither SQLSERVER nor ORACLE is handled as Access.
+                if (mConnStr.DataBaseType.Contains("SQLSERVER"))
+                {
+                    SqlHelper.SqlDataReader(m);
+                }
+                else
+                {
+                    //Oracle处理
+                    if (mConnStr.DataBaseType.Contains("ORACLE"))
+                    {
+                        OracleHelper.OraDataReader(m);
+                    }
+                    else //Access
+                    {
+                        AccessHelper.SqlDataReader(m);
+                    }
+                }
             }
-            else
+            catch (Exception ex)
             {
-                //Oracle处理
-                if (mConnStr.DataBaseType.Contains("ORACLE"))
-                {
-                    OracleHelper.OraDataReader(m);
-                }
-                else //Access
-                {
-                    AccessHelper.SqlDataReader(m);
-                }
+                // A database error ends the run: the inputs unlock and the error is shown instead
+                // of the success message.
+                this.Invoke(dgConfigButtonEnable);
+                MessageBox.Show("生成拼音码失败：" + ex.Message);
+                return;
             }
             //调用主线程设置控件状态操作
             this.Invoke(dgConfigButtonEnable);
