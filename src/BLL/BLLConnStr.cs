@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace CreatePinYinMa.BLL
 {
     /// <summary>
-    /// Returns the config lines that are connection entries, dropping section header lines.
+    /// Returns the config lines that are connection entries, dropping section header and blank lines.
     /// </summary>
     class BLLConnStr
     {
@@ -19,10 +19,10 @@ namespace CreatePinYinMa.BLL
             List<ModelConnStr> list = new List<ModelConnStr>();
             foreach (ModelConnStr m in ios)
             {
-                // A line that starts with "[" or ends with "]" counts as a header; an empty line
-                // is kept as an entry.
+                // A line that starts with "[" or ends with "]" counts as a header; a blank line is
+                // not an entry either.
                 bool isHeader = m.ConnStr.StartsWith("[") || m.ConnStr.EndsWith("]");
-                if (!isHeader)
+                if (!isHeader && !string.IsNullOrWhiteSpace(m.ConnStr))
                 {
                     list.Add(m);
                 }

@@ -37,13 +37,12 @@ namespace CreatePinYinMa.DAL
             }
             finally
             {
-                // Dispose runs only when the connection opened; if Open threw, the connection is
-                // left undisposed.
+                // Close runs only when the connection opened; Dispose runs even if Open threw.
                 if (endedConn.State == ConnectionState.Open)
                 {
                     endedConn.Close();
-                    endedConn.Dispose();
                 }
+                endedConn.Dispose();
             }
         }
 
