@@ -18,17 +18,17 @@ namespace CreatePinYinMa.DAL
         //获得表名称
         public DataTable GetTableNameList()
         {
-            OleDbConnection endedConn = new OleDbConnection(PublicMethod.ConnStr);
+            OleDbConnection conn = new OleDbConnection(PublicMethod.ConnStr);
             try
             {
-                if (endedConn.State == ConnectionState.Closed)
+                if (conn.State == ConnectionState.Closed)
                 {
-                    endedConn.Open();
+                    conn.Open();
                 }
                 DataTable tableNameList = new DataTable();
                 // The "Tables" schema also lists system tables and views, so callers filter on the
                 // Table_Type column.
-                tableNameList = endedConn.GetSchema("Tables");
+                tableNameList = conn.GetSchema("Tables");
                 return tableNameList;
             }
             catch (Exception ex)
@@ -38,21 +38,21 @@ namespace CreatePinYinMa.DAL
             finally
             {
                 // Close runs only when the connection opened; Dispose runs even if Open threw.
-                if (endedConn.State == ConnectionState.Open)
+                if (conn.State == ConnectionState.Open)
                 {
-                    endedConn.Close();
+                    conn.Close();
                 }
-                endedConn.Dispose();
+                conn.Dispose();
             }
         }
 
         //执行一个查询，返回第一行第一列的值
         public object SqlQueryOneValue(string sql)
         {
-            using (OleDbConnection endedConn = new OleDbConnection(PublicMethod.ConnStr))
+            using (OleDbConnection conn = new OleDbConnection(PublicMethod.ConnStr))
             {
-                endedConn.Open();
-                using (OleDbCommand command = endedConn.CreateCommand())
+                conn.Open();
+                using (OleDbCommand command = conn.CreateCommand())
                 {
                     command.CommandText = sql;
                     return command.ExecuteScalar();
@@ -63,18 +63,18 @@ namespace CreatePinYinMa.DAL
         //获得列名称
         public DataTable GetColumnNameList(string tableName)
         {
-            using (OleDbConnection endedConn = new OleDbConnection(PublicMethod.ConnStr))
+            using (OleDbConnection conn = new OleDbConnection(PublicMethod.ConnStr))
             {
-                if (endedConn.State == ConnectionState.Closed)
+                if (conn.State == ConnectionState.Closed)
                 {
-                    endedConn.Open();
+                    conn.Open();
                 }
-                using (OleDbCommand command = endedConn.CreateCommand())
+                using (OleDbCommand command = conn.CreateCommand())
                 {
                     DataTable tableNameList = new DataTable();
                     // Restrictions are catalog, schema, table, column; only the table name is set,
                     // so every column of that table is returned.
-                    tableNameList = endedConn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, tableName, null });
+                    tableNameList = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, tableName, null });
                     return tableNameList;
                 }
             }
@@ -97,13 +97,13 @@ namespace CreatePinYinMa.DAL
             string strWuBi;
             string haiZi;
             object zhuJian;
-            using (OleDbConnection endedConn = new OleDbConnection(PublicMethod.ConnStr))
+            using (OleDbConnection conn = new OleDbConnection(PublicMethod.ConnStr))
             {
-                endedConn.Open();
+                conn.Open();
 
                 PublicMethod pinYin = new PublicMethod();
                 GetWuBiMa wuBi = new GetWuBiMa();
-                using (OleDbCommand cmd = new OleDbCommand(sql, endedConn))
+                using (OleDbCommand cmd = new OleDbCommand(sql, conn))
                 {
                     // The reader keeps this connection busy, so each update below opens a second
                     // connection through SqlQueryNon.
@@ -161,10 +161,10 @@ namespace CreatePinYinMa.DAL
         public static void SqlQueryNon(string sql)
         {
 
-            using (OleDbConnection endedConn = new OleDbConnection(PublicMethod.ConnStr))
+            using (OleDbConnection conn = new OleDbConnection(PublicMethod.ConnStr))
             {
-                endedConn.Open();
-                using (OleDbCommand cmd = new OleDbCommand(sql, endedConn))
+                conn.Open();
+                using (OleDbCommand cmd = new OleDbCommand(sql, conn))
                 {
                     cmd.ExecuteNonQuery();
                 }
@@ -174,10 +174,10 @@ namespace CreatePinYinMa.DAL
         //带参数的执行命令
         private static void SqlQueryNon(string sql, OleDbParameter[] p)
         {
-            using (OleDbConnection endedConn = new OleDbConnection(PublicMethod.ConnStr))
+            using (OleDbConnection conn = new OleDbConnection(PublicMethod.ConnStr))
             {
-                endedConn.Open();
-                using (OleDbCommand cmd = new OleDbCommand(sql, endedConn))
+                conn.Open();
+                using (OleDbCommand cmd = new OleDbCommand(sql, conn))
                 {
                     cmd.Parameters.AddRange(p);
                     cmd.ExecuteNonQuery();

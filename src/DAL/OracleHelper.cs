@@ -17,10 +17,10 @@ namespace CreatePinYinMa.DAL
         //执行一个查询，返回一个DataTable
         public DataTable OraQueryDataTable(string sql, params OracleParameter[] p)
         {
-            using (OracleConnection endedConn = new OracleConnection(PublicMethod.ConnStr))
+            using (OracleConnection conn = new OracleConnection(PublicMethod.ConnStr))
             {
-                endedConn.Open();
-                using (OracleCommand command = endedConn.CreateCommand())
+                conn.Open();
+                using (OracleCommand command = conn.CreateCommand())
                 {
                     command.CommandText = sql;
                     // A params call with no arguments passes an empty array, so the length check
@@ -41,10 +41,10 @@ namespace CreatePinYinMa.DAL
         //执行一个查询，返回第一行第一列的值
         public object OraQueryOneValue(string sql)
         {
-            using (OracleConnection endedConn = new OracleConnection(PublicMethod.ConnStr))
+            using (OracleConnection conn = new OracleConnection(PublicMethod.ConnStr))
             {
-                endedConn.Open();
-                using (OracleCommand command = endedConn.CreateCommand())
+                conn.Open();
+                using (OracleCommand command = conn.CreateCommand())
                 {
                     command.CommandText = sql;
                     return command.ExecuteScalar();
@@ -75,12 +75,12 @@ namespace CreatePinYinMa.DAL
             string strWuBi;
             string haiZi;
             object zhuJian;
-            using (OracleConnection endedConn = new OracleConnection(PublicMethod.ConnStr))
+            using (OracleConnection conn = new OracleConnection(PublicMethod.ConnStr))
             {
-                endedConn.Open();
+                conn.Open();
 
                 PublicMethod pinYin = new PublicMethod();
-                using (OracleCommand cmd = new OracleCommand(sql, endedConn))
+                using (OracleCommand cmd = new OracleCommand(sql, conn))
                 {
                     // An Oracle connection runs one command at a time here, so each update opens a
                     // separate connection while this reader stays open.
@@ -133,10 +133,10 @@ namespace CreatePinYinMa.DAL
         public static void OraQueryNon(string sql)
         {
 
-            using (OracleConnection endedConn = new OracleConnection(PublicMethod.ConnStr))
+            using (OracleConnection conn = new OracleConnection(PublicMethod.ConnStr))
             {
-                endedConn.Open();
-                using (OracleCommand cmd = new OracleCommand(sql, endedConn))
+                conn.Open();
+                using (OracleCommand cmd = new OracleCommand(sql, conn))
                 {
                     // The timeout is in seconds, so 180 allows three minutes per statement.
                     cmd.CommandTimeout = 180;
@@ -148,10 +148,10 @@ namespace CreatePinYinMa.DAL
         //带参数的执行命令
         private static void OraQueryNon(string sql, OracleParameter[] p)
         {
-            using (OracleConnection endedConn = new OracleConnection(PublicMethod.ConnStr))
+            using (OracleConnection conn = new OracleConnection(PublicMethod.ConnStr))
             {
-                endedConn.Open();
-                using (OracleCommand cmd = new OracleCommand(sql, endedConn))
+                conn.Open();
+                using (OracleCommand cmd = new OracleCommand(sql, conn))
                 {
                     cmd.CommandTimeout = 180;
                     cmd.Parameters.AddRange(p);

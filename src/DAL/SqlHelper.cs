@@ -17,10 +17,10 @@ namespace CreatePinYinMa.DAL
         //执行一个查询，返回一个DataTable
         public DataTable SqlQueryDataTable(string sql, params SqlParameter[] p)
         {
-            using (SqlConnection endedConn = new SqlConnection(PublicMethod.ConnStr))
+            using (SqlConnection conn = new SqlConnection(PublicMethod.ConnStr))
             {
-                endedConn.Open();
-                using (SqlCommand command = endedConn.CreateCommand())
+                conn.Open();
+                using (SqlCommand command = conn.CreateCommand())
                 {
                     // The timeout is in seconds, so 15000 is a little over four hours, for catalog
                     // queries on large databases.
@@ -42,10 +42,10 @@ namespace CreatePinYinMa.DAL
         //执行一个查询，返回第一行第一列的值
         public object SqlQueryOneValue(string sql)
         {
-            using (SqlConnection endedConn = new SqlConnection(PublicMethod.ConnStr))
+            using (SqlConnection conn = new SqlConnection(PublicMethod.ConnStr))
             {
-                endedConn.Open();
-                using (SqlCommand command = endedConn.CreateCommand())
+                conn.Open();
+                using (SqlCommand command = conn.CreateCommand())
                 {
                     // No timeout is set here, so the default of 30 seconds applies.
                     command.CommandText = sql;
@@ -72,13 +72,13 @@ namespace CreatePinYinMa.DAL
             string strWuBi;
             string haiZi;
             object zhuJian;
-            using (SqlConnection endedConn = new SqlConnection(PublicMethod.ConnStr))
+            using (SqlConnection conn = new SqlConnection(PublicMethod.ConnStr))
             {
-                endedConn.Open();
+                conn.Open();
 
                 PublicMethod pinYin = new PublicMethod();
                 GetWuBiMa wuBi = new GetWuBiMa();
-                using (SqlCommand cmd = new SqlCommand(sql, endedConn))
+                using (SqlCommand cmd = new SqlCommand(sql, conn))
                 {
                     // Without MARS a SqlConnection cannot run a second command while the reader is
                     // open, so updates go through new connections.
@@ -129,10 +129,10 @@ namespace CreatePinYinMa.DAL
         public static void SqlQueryNon(string sql)
         {
 
-            using (SqlConnection endedConn = new SqlConnection(PublicMethod.ConnStr))
+            using (SqlConnection conn = new SqlConnection(PublicMethod.ConnStr))
             {
-                endedConn.Open();
-                using (SqlCommand cmd = new SqlCommand(sql, endedConn))
+                conn.Open();
+                using (SqlCommand cmd = new SqlCommand(sql, conn))
                 {
                     // 180 seconds per statement.
                     cmd.CommandTimeout = 180;
@@ -144,10 +144,10 @@ namespace CreatePinYinMa.DAL
         //带参数的执行命令
         private static void SqlQueryNon(string sql, SqlParameter[] p)
         {
-            using (SqlConnection endedConn = new SqlConnection(PublicMethod.ConnStr))
+            using (SqlConnection conn = new SqlConnection(PublicMethod.ConnStr))
             {
-                endedConn.Open();
-                using (SqlCommand cmd = new SqlCommand(sql, endedConn))
+                conn.Open();
+                using (SqlCommand cmd = new SqlCommand(sql, conn))
                 {
                     cmd.CommandTimeout = 180;
                     cmd.Parameters.AddRange(p);
