@@ -21,10 +21,10 @@ namespace CreatePinYinMa.DAL
                 // The table name is joined into the SQL text as it is, so a name with spaces or
                 // reserved words needs its own quoting.
                 sql = "Select Count(*) From " + tableName;
-                SqlHelper helper_ORACLE = new SqlHelper();
+                SqlHelper helper_SQLSERVER = new SqlHelper();
                 // ExecuteScalar on Count(*) always yields one value, so ToString has a value to
                 // work on.
-                rowCount = helper_ORACLE.SqlQueryOneValue(sql).ToString();
+                rowCount = helper_SQLSERVER.SqlQueryOneValue(sql).ToString();
             }
             else if (dataBaseType.Contains("ORACLE"))
             {
