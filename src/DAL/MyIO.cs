@@ -12,8 +12,8 @@ namespace CreatePinYinMa.DAL
         {
             string filePath = Application.StartupPath;
 
-            string extension = "conn.ini";
-            filePath = Path.Combine(filePath, extension);
+            string fileName = "conn.ini";
+            filePath = Path.Combine(filePath, fileName);
             return filePath;
         }
     }
