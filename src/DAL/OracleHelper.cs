@@ -67,8 +67,7 @@ namespace CreatePinYinMa.DAL
 
             string sql = string.Format("Select {0},{1} From {2}", haiZi_ZiDuan, zhuJian_ZiDuan, tableName);
 
-            PublicMethod pinYin1 = new PublicMethod();
-            GetWuBiMa wuBi1 = new GetWuBiMa();
+            GetWuBiMa wuBi = new GetWuBiMa();
 
 
             string strPinYin;
@@ -93,7 +92,7 @@ namespace CreatePinYinMa.DAL
                             haiZi = dr[0].ToString().Replace(" ", "").Replace("　", "");
                             zhuJian = dr[1];
                             strPinYin = pinYin.PinYinMa(haiZi);
-                            strWuBi = wuBi1.WuBiMa(haiZi);
+                            strWuBi = wuBi.WuBiMa(haiZi);
 
                             List<OracleParameter> pars = new List<OracleParameter>();
                             StringBuilder sqlBuilder = new StringBuilder();
