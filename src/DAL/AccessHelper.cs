@@ -71,11 +71,11 @@ namespace CreatePinYinMa.DAL
                 }
                 using (OleDbCommand command = conn.CreateCommand())
                 {
-                    DataTable tableNameList = new DataTable();
+                    DataTable columnNameList = new DataTable();
                     // Restrictions are catalog, schema, table, column; only the table name is set,
                     // so every column of that table is returned.
-                    tableNameList = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, tableName, null });
-                    return tableNameList;
+                    columnNameList = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, tableName, null });
+                    return columnNameList;
                 }
             }
         }

@@ -23,7 +23,7 @@ namespace CreatePinYinMa.DAL
             string tableName = pars[1];
             string oracleUserName = pars[2];
 
-            DataTable tableNameList = new DataTable();
+            DataTable columnNameList = new DataTable();
             // Any type text containing neither "SQLSERVER" nor "ORACLE" is treated as Access.
             if (dataBaseType.Contains("SQLSERVER"))
             {
@@ -31,7 +31,7 @@ namespace CreatePinYinMa.DAL
                 SqlParameter[] par = new SqlParameter[] { new SqlParameter("tableName", SqlDbType.VarChar) };
                 par[0].Value = tableName;
                 SqlHelper helper_SQLSERVER = new SqlHelper();
-                tableNameList = helper_SQLSERVER.SqlQueryDataTable(colSql, par);
+                columnNameList = helper_SQLSERVER.SqlQueryDataTable(colSql, par);
             }
             else if (dataBaseType.Contains("ORACLE"))
             {
@@ -45,16 +45,16 @@ namespace CreatePinYinMa.DAL
                 par[0].Value = tableName;
                 par[1].Value = oracleUserName;
                 OracleHelper helper_ORACLE = new OracleHelper();
-                tableNameList = helper_ORACLE.OraQueryDataTable(colSql, par);
+                columnNameList = helper_ORACLE.OraQueryDataTable(colSql, par);
             }
             else//access
             {
                 AccessHelper helper_ACCESS = new AccessHelper();
-                tableNameList = helper_ACCESS.GetColumnNameList(tableName);
+                columnNameList = helper_ACCESS.GetColumnNameList(tableName);
             }
 
             List<ModelColumnName> list = new List<ModelColumnName>();
-            foreach (DataRow dr in tableNameList.Rows)
+            foreach (DataRow dr in columnNameList.Rows)
             {
                 ModelColumnName m = new ModelColumnName();
                 // All three sources expose the name in a column called Column_Name, so one loop
