@@ -25,10 +25,9 @@ namespace CreatePinYinMa.DAL
                 {
                     conn.Open();
                 }
-                DataTable tableNameList = new DataTable();
                 // The "Tables" schema also lists system tables and views, so callers filter on the
                 // Table_Type column.
-                tableNameList = conn.GetSchema("Tables");
+                DataTable tableNameList = conn.GetSchema("Tables");
                 return tableNameList;
             }
             catch (Exception ex)
@@ -71,10 +70,9 @@ namespace CreatePinYinMa.DAL
                 }
                 using (OleDbCommand command = conn.CreateCommand())
                 {
-                    DataTable columnNameList = new DataTable();
                     // Restrictions are catalog, schema, table, column; only the table name is set,
                     // so every column of that table is returned.
-                    columnNameList = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, tableName, null });
+                    DataTable columnNameList = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, tableName, null });
                     return columnNameList;
                 }
             }
